@@ -1,0 +1,59 @@
+using UnityEngine;
+
+public class AdunionEntry : MonoBehaviour {
+
+	private long mPreTime;
+	private long mCurTime;
+	private long mFps;
+
+	// Use this for initialization
+	void Awake () {
+		// Initialises here so the test buttons below have a Java class to call.
+		AdunionIns.Instance.InitAdunionInsCs();
+	}
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+
+	void OnGUI() {
+		if (GUILayout.Button("Show game start ad", GUILayout.Height(80), GUILayout.Width(Screen.width))) {
+			// Each string names an ad point handed unchanged to the Android side.
+			AdunionIns.Instance.ShowFullScreenAdCs("gamestart");
+		}
+		
+		if (GUILayout.Button("Show game pause ad", GUILayout.Height(80), GUILayout.Width(Screen.width))) {
+			AdunionIns.Instance.ShowFullScreenAdCs("gamepause");
+		}
+		
+		if (GUILayout.Button("Show game exit ad", GUILayout.Height(80), GUILayout.Width(Screen.width))) {
+			AdunionIns.Instance.ShowFullScreenAdCs("gameexit");
+		}
+		
+		if (GUILayout.Button("Show game gift", GUILayout.Height(80), GUILayout.Width(Screen.width))) {
+			AdunionIns.Instance.ShowFullScreenAdCs("gamegift");
+		}
+		
+		if (GUILayout.Button("Show default", GUILayout.Height(80), GUILayout.Width(Screen.width))) {
+			AdunionIns.Instance.ShowFullScreenAdCs("gamedefault");
+		}
+		
+		if (GUILayout.Button("Show banner ad", GUILayout.Height(80), GUILayout.Width(Screen.width))) {
+			AdunionIns.Instance.ShowBannerAdCs(AdUnionBannerPos.POS_LEFT_BOTTOM);
+		}
+		
+		GUILayout.Label("Joymeng adunion for unity.");
+	}
+
+	// Update is called once per frame
+	void Update () {
+        // Ads are torn down before quitting so the native side is released while the activity
+        // still runs.
+        if (Input.GetKeyDown(KeyCode.Escape) || Input.GetKeyDown(KeyCode.Home)) {
+            AdunionIns.Instance.DestroyAdsCs();
+			Application.Quit();
+        }
+
+	}
+}
