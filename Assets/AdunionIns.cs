@@ -4,17 +4,17 @@ using UnityEngine;
 /// Lazy singleton; not thread-safe, so it is only used from Unity's main thread here.
 /// </summary>
 public class AdunionIns {
-    private static AdunionIns mInstrance = null;
+    private static AdunionIns mInstance = null;
 
     private AndroidJavaClass mAdUnionCls;
     private AndroidJavaClass linkTool;
 
     public static AdunionIns Instance{
         get {
-            if (mInstrance == null) {
-                mInstrance = new AdunionIns();
+            if (mInstance == null) {
+                mInstance = new AdunionIns();
             }
-            return mInstrance;
+            return mInstance;
         }
     }
 
