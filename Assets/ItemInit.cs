@@ -3,7 +3,7 @@ using UnityEngine;
 [System.Serializable]
 public class ItemInit : MonoBehaviour
 {
-    double x = 0;
+    double angleY = 0;
     public int angleX=0;
     
 
@@ -16,8 +16,8 @@ public class ItemInit : MonoBehaviour
     public void Update()
     {
         // Turns the object backwards by 100 degrees per second, whatever the frame rate.
-        x -= (Time.deltaTime * 100);
-        transform.rotation = Quaternion.Euler(angleX, (float)x, 0);
+        angleY -= (Time.deltaTime * 100);
+        transform.rotation = Quaternion.Euler(angleX, (float)angleY, 0);
     }
 
 
